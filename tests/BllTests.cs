@@ -85,9 +85,9 @@ namespace BralaRia.ClassManager.Tests
 			Assert.Equal(new[] { ids[1] }, Column(bll.GetList(2, 2, 0, where), key));
 			Assert.Equal(new[] { ids[1], ids[0] }, Column(bll.GetList(2, 1, 1, where), key));
 
-			DataSet fields = bll.GetList(2L, 1L, where, key, key, 0L, 1L);
+			DataSet fields = bll.GetList(2L, 2L, where, key, key, 0L, 0L);
 			Assert.Single(fields.Tables[0].Columns);
-			Assert.Equal(new[] { ids[2], ids[1] }, Column(fields, key));
+			Assert.Equal(new[] { ids[2] }, Column(fields, key));
 
 			List<TModel> page = bll.GetListVo(2L, 2L, where, "*", key, 0L, 1L);
 			Set(models[0], key, ids[0]);
@@ -115,7 +115,7 @@ namespace BralaRia.ClassManager.Tests
 		}
 
 		[Fact]
-		public void GetListVoGivesTheClassNameFromTheView()
+		public void PagesGiveTheClassNameFromTheView()
 		{
 			SqlParameter[] parameters = { new SqlParameter("@classname", SqlDbType.NVarChar) };
 			parameters[0].Value = "武侠";
@@ -126,6 +126,8 @@ namespace BralaRia.ClassManager.Tests
 
 			List<wap_novel_Model> page = bll.GetListVo(10L, 1L, "siteid=" + Site(4), "*", "HangBiaoShi", 0L, 0L);
 			Assert.Equal(new[] { "武侠", "" }, page.Select(model => model.classname));
+			DataSet fields = bll.GetList(10L, 1L, "siteid=" + Site(4), "classname", "HangBiaoShi", 0L, 0L);
+			Assert.Equal(new[] { "武侠", "" }, fields.Tables[0].Rows.Cast<DataRow>().Select(row => row["classname"].ToString()));
 		}
 
 		[Fact]
