@@ -90,34 +90,10 @@ SELECT wap_novel.*, class.classname
 FROM wap_novel LEFT JOIN class ON wap_novel.book_classid = class.classid
 GO
 
--- Page @PageIndex (from 1) of @PageSize rows, every column of @tblName, of the rows matching @strWhere
--- (a condition without "where"; empty means all), ordered by @fldName, descending when @OrderType <> 0.
--- When @IsReCount <> 0 the count of matching rows comes back as a second result.
-CREATE PROCEDURE UP_GetRecordByPage
-	@tblName varchar(255),
-	@fldName varchar(255),
-	@PageSize int = 10,
-	@PageIndex int = 1,
-	@IsReCount int = 0,
-	@OrderType bit = 0,
-	@strWhere varchar(4000) = ''
-AS
-BEGIN
-	SET NOCOUNT ON
-	DECLARE @strFilter varchar(4100), @strSQL varchar(8000)
-	SET @strFilter = CASE WHEN ISNULL(@strWhere, '') = '' THEN '' ELSE ' where ' + @strWhere END
-	SET @strSQL = 'select * from [' + @tblName + ']' + @strFilter
-		+ ' order by ' + @fldName + CASE WHEN @OrderType <> 0 THEN ' desc' ELSE ' asc' END
-		+ ' offset ' + CAST((@PageIndex - 1) * @PageSize AS varchar(20)) + ' rows fetch next '
-		+ CAST(@PageSize AS varchar(20)) + ' rows only'
-	IF @IsReCount <> 0
-		SET @strSQL = @strSQL + '; select count(*) as Total from [' + @tblName + ']' + @strFilter
-	EXEC (@strSQL)
-END
-GO
-
--- The same page, of the columns listed in @fldName, ordered by @OrderfldName.
--- @StatfldName and @TotalCount are accepted and not used.
+-- Page @PageIndex (from 1) of @PageSize rows, the columns listed in @fldName of @tblName, of the rows
+-- matching @strWhere (a condition without "where"; empty means all), ordered by @OrderfldName,
+-- descending when @OrderType <> 0. When @IsReCount <> 0 the count of matching rows comes back as a
+-- second result. @StatfldName and @TotalCount are accepted and not used.
 CREATE PROCEDURE UP_GetRecordByPageOrder
 	@tblName varchar(255),
 	@fldName varchar(4000) = '*',
@@ -141,5 +117,21 @@ BEGIN
 	IF @IsReCount <> 0
 		SET @strSQL = @strSQL + '; select count(*) as Total from [' + @tblName + ']' + @strFilter
 	EXEC (@strSQL)
+END
+GO
+
+-- The same page of every column of @tblName, ordered by the field @fldName.
+CREATE PROCEDURE UP_GetRecordByPage
+	@tblName varchar(255),
+	@fldName varchar(255),
+	@PageSize int = 10,
+	@PageIndex int = 1,
+	@IsReCount int = 0,
+	@OrderType bit = 0,
+	@strWhere varchar(4000) = ''
+AS
+BEGIN
+	SET NOCOUNT ON
+	EXEC UP_GetRecordByPageOrder @tblName, '*', @fldName, '', 0, @PageSize, @PageIndex, @IsReCount, @OrderType, @strWhere
 END
 GO
