@@ -36,6 +36,7 @@ namespace BralaRia.ClassManager.Tests
 		{
 			T model = new T();
 			PropertyInfo[] properties = typeof(T).GetProperties();
+			PropertyInfo leftNull = properties.Last(property => property.PropertyType == typeof(string));
 			for (int i = 0; i < properties.Length; i++)
 			{
 				if (properties[i].PropertyType == typeof(long))
@@ -46,7 +47,7 @@ namespace BralaRia.ClassManager.Tests
 				{
 					properties[i].SetValue(model, Time.AddDays(seed).AddSeconds(i).AddMilliseconds(250));
 				}
-				else if (properties[i] != properties.Last(property => property.PropertyType == typeof(string)))
+				else if (properties[i] != leftNull)
 				{
 					properties[i].SetValue(model, properties[i].Name + seed);
 				}
