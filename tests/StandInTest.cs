@@ -61,18 +61,13 @@ namespace BralaRia.ClassManager.Tests
 		}
 
 		/// <summary>
-		/// 读回的值与写入的相同：null 字符串读回为空串，时间精确到秒
+		/// 读回的值与写入的相同（时间连同毫秒）：null 字符串读回为空串
 		/// </summary>
 		protected static void AssertSameValues(object expected, object actual)
 		{
 			foreach (PropertyInfo property in expected.GetType().GetProperties())
 			{
-				object value = property.GetValue(expected);
-				if (value is DateTime time)
-				{
-					value = time.AddTicks(-(time.Ticks % TimeSpan.TicksPerSecond));
-				}
-				Assert.Equal((property.Name, value ?? ""), (property.Name, property.GetValue(actual) ?? ""));
+				Assert.Equal((property.Name, property.GetValue(expected) ?? ""), (property.Name, property.GetValue(actual) ?? ""));
 			}
 		}
 

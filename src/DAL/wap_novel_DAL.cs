@@ -96,7 +96,7 @@ namespace BralaRia.ClassManager.DAL
 			object obj = DbHelperSQL.ExecuteScalar(_ConnStr, CommandType.Text, strSql.ToString(),parameters);
 			if (obj == null)
 			{
-				return 1;
+				return 0;
 			}
 			else
 			{
@@ -320,11 +320,11 @@ namespace BralaRia.ClassManager.DAL
 				model.Star=ds.Tables[0].Rows[0]["Star"].ToString();
 				if(ds.Tables[0].Rows[0]["LastClickTime"].ToString()!="")
 				{
-					model.LastClickTime=DateTime.Parse(ds.Tables[0].Rows[0]["LastClickTime"].ToString());
+					model.LastClickTime=Convert.ToDateTime(ds.Tables[0].Rows[0]["LastClickTime"]);
 				}
 				if(ds.Tables[0].Rows[0]["LastUpdateTime"].ToString()!="")
 				{
-					model.LastUpdateTime=DateTime.Parse(ds.Tables[0].Rows[0]["LastUpdateTime"].ToString());
+					model.LastUpdateTime=Convert.ToDateTime(ds.Tables[0].Rows[0]["LastUpdateTime"]);
 				}
 				model.LastUpdateBook=ds.Tables[0].Rows[0]["LastUpdateBook"].ToString();
 				if(ds.Tables[0].Rows[0]["Oper_userid"].ToString()!="")
@@ -333,7 +333,7 @@ namespace BralaRia.ClassManager.DAL
 				}
 				if(ds.Tables[0].Rows[0]["Oper_time"].ToString()!="")
 				{
-					model.Oper_time=DateTime.Parse(ds.Tables[0].Rows[0]["Oper_time"].ToString());
+					model.Oper_time=Convert.ToDateTime(ds.Tables[0].Rows[0]["Oper_time"]);
 				}
 				if(ds.Tables[0].Rows[0]["ischeck"].ToString()!="")
 				{
@@ -441,11 +441,11 @@ namespace BralaRia.ClassManager.DAL
 				model.Star=ds.Tables[0].Rows[0]["Star"].ToString();
 				if(ds.Tables[0].Rows[0]["LastClickTime"].ToString()!="")
 				{
-					model.LastClickTime=DateTime.Parse(ds.Tables[0].Rows[0]["LastClickTime"].ToString());
+					model.LastClickTime=Convert.ToDateTime(ds.Tables[0].Rows[0]["LastClickTime"]);
 				}
 				if(ds.Tables[0].Rows[0]["LastUpdateTime"].ToString()!="")
 				{
-					model.LastUpdateTime=DateTime.Parse(ds.Tables[0].Rows[0]["LastUpdateTime"].ToString());
+					model.LastUpdateTime=Convert.ToDateTime(ds.Tables[0].Rows[0]["LastUpdateTime"]);
 				}
 				model.LastUpdateBook=ds.Tables[0].Rows[0]["LastUpdateBook"].ToString();
 				if(ds.Tables[0].Rows[0]["Oper_userid"].ToString()!="")
@@ -454,7 +454,7 @@ namespace BralaRia.ClassManager.DAL
 				}
 				if(ds.Tables[0].Rows[0]["Oper_time"].ToString()!="")
 				{
-					model.Oper_time=DateTime.Parse(ds.Tables[0].Rows[0]["Oper_time"].ToString());
+					model.Oper_time=Convert.ToDateTime(ds.Tables[0].Rows[0]["Oper_time"]);
 				}
 				if(ds.Tables[0].Rows[0]["ischeck"].ToString()!="")
 				{
@@ -693,11 +693,11 @@ namespace BralaRia.ClassManager.DAL
 				model.Star=row["Star"].ToString();
 				if(row["LastClickTime"].ToString()!="")
 				{
-					model.LastClickTime=DateTime.Parse(row["LastClickTime"].ToString());
+					model.LastClickTime=Convert.ToDateTime(row["LastClickTime"]);
 				}
 				if(row["LastUpdateTime"].ToString()!="")
 				{
-					model.LastUpdateTime=DateTime.Parse(row["LastUpdateTime"].ToString());
+					model.LastUpdateTime=Convert.ToDateTime(row["LastUpdateTime"]);
 				}
 				model.LastUpdateBook=row["LastUpdateBook"].ToString();
 				if(row["Oper_userid"].ToString()!="")
@@ -706,7 +706,7 @@ namespace BralaRia.ClassManager.DAL
 				}
 				if(row["Oper_time"].ToString()!="")
 				{
-					model.Oper_time=DateTime.Parse(row["Oper_time"].ToString());
+					model.Oper_time=Convert.ToDateTime(row["Oper_time"]);
 				}
 				if(row["ischeck"].ToString()!="")
 				{

@@ -60,7 +60,7 @@ namespace BralaRia.ClassManager.DAL
 			object obj= DbHelperSQL.ExecuteScalar(_ConnStr, CommandType.Text,strSql.ToString(),parameters);
 			if (obj == null)
 			{
-				return 1;
+				return 0;
 			}
 			else
 			{
@@ -173,7 +173,7 @@ namespace BralaRia.ClassManager.DAL
 				}
 				if(ds.Tables[0].Rows[0]["addtime"].ToString()!="")
 				{
-					model.addtime=DateTime.Parse(ds.Tables[0].Rows[0]["addtime"].ToString());
+					model.addtime=Convert.ToDateTime(ds.Tables[0].Rows[0]["addtime"]);
 				}
 				if(ds.Tables[0].Rows[0]["ischeck"].ToString()!="")
 				{
@@ -362,7 +362,7 @@ namespace BralaRia.ClassManager.DAL
                     }
                     if (dr["addtime"].ToString() != "")
                     {
-                        tempModel.addtime = DateTime.Parse(dr["addtime"].ToString());
+                        tempModel.addtime = Convert.ToDateTime(dr["addtime"]);
                     }
                     if (dr["ischeck"].ToString() != "")
                     {

@@ -64,7 +64,7 @@ namespace BralaRia.ClassManager.DAL
             object obj = DbHelperSQL.ExecuteScalar(_ConnStr, System.Data.CommandType.Text, strSql.ToString(), parameters);
             if (obj == null)
             {
-                return 1;
+                return 0;
             }
             else
             {
@@ -183,7 +183,7 @@ namespace BralaRia.ClassManager.DAL
 				}
 				if(ds.Tables[0].Rows[0]["AddTime"].ToString()!="")
 				{
-					model.AddTime=DateTime.Parse(ds.Tables[0].Rows[0]["AddTime"].ToString());
+					model.AddTime=Convert.ToDateTime(ds.Tables[0].Rows[0]["AddTime"]);
 				}
 				if(ds.Tables[0].Rows[0]["ischeck"].ToString()!="")
 				{
@@ -249,7 +249,7 @@ namespace BralaRia.ClassManager.DAL
 				}
 				if(ds.Tables[0].Rows[0]["AddTime"].ToString()!="")
 				{
-					model.AddTime=DateTime.Parse(ds.Tables[0].Rows[0]["AddTime"].ToString());
+					model.AddTime=Convert.ToDateTime(ds.Tables[0].Rows[0]["AddTime"]);
 				}
 				if(ds.Tables[0].Rows[0]["ischeck"].ToString()!="")
 				{
@@ -448,7 +448,7 @@ namespace BralaRia.ClassManager.DAL
                 }
                 if (row["AddTime"].ToString() != "")
                 {
-                    model.AddTime = DateTime.Parse(row["AddTime"].ToString());
+                    model.AddTime = Convert.ToDateTime(row["AddTime"]);
                 }
                 if (row["ischeck"].ToString() != "")
                 {

@@ -45,7 +45,7 @@ namespace BralaRia.ClassManager.DAL
 			object obj=DbHelperSQL.ExecuteScalar(_ConnStr,CommandType.Text,strSql.ToString(),parameters);
 			if (obj == null)
 			{
-				return 1;
+				return 0;
 			}
 			else
 			{
