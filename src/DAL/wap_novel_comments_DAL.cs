@@ -304,7 +304,7 @@ namespace BralaRia.ClassManager.DAL
         {
 
             StringBuilder strSql = new StringBuilder();
-            List<wap_novel_comments_Model> Model = new List<wap_novel_comments_Model>();
+            List<wap_novel_comments_Model> list = new List<wap_novel_comments_Model>();
             strSql.Append("exec UP_GetRecordByPageOrder");
             strSql.Append(" @tblName,@fldName,@OrderfldName,@StatfldName,@TotalCount,@PageSize,@PageIndex,@IsReCount,@OrderType,@strWhere");
             SqlParameter[] parameters = {
@@ -372,9 +372,9 @@ namespace BralaRia.ClassManager.DAL
                     {
                         tempModel.HangBiaoShi = long.Parse(dr["HangBiaoShi"].ToString());
                     }
-                    Model.Add(tempModel);
+                    list.Add(tempModel);
                 }
-                return Model;
+                return list;
             }
 
             return null;
